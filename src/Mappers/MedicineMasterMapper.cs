@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Linq;
+using Cpos.XmlCore.Models;
+using Nelibur.ObjectMapper;
+
+namespace Cpos.XmlCore.Mappers
+{
+    public class MedicineMasterMapper
+    {
+        public MedicineMasterMapper()
+        {
+            // First of two steps: the model becomes a MedicineMasterWrapper, which
+            // MedicineWrapperMapper turns into MedicineMaster.
+            TinyMapper.Bind<MedicineMasterModel, MedicineMasterWrapper>();
+        }
+
+        public MedicineMasterWrapper Map(MedicineMasterModel model)
+        {
+            var master = TinyMapper.Map<MedicineMasterWrapper>(model);
+
+            return master;
+        }
+
+        public List<MedicineMasterWrapper> MapListOrEmpty(IEnumerable<MedicineMasterModel> models)
+        {
+            // Null input throws from Select.
+            return models.Select(Map).ToList();
+        }
+    }
+}

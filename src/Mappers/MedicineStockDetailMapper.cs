@@ -1,0 +1,28 @@
+using VELBEZA.CPOS.DAL.DBHelper;
+using Cpos.XmlCore.Models;
+using Nelibur.ObjectMapper;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Cpos.XmlCore.Mappers
+{
+    public class MedicineStockDetailMapper
+    {
+        public MedicineStockDetailMapper()
+        {
+            TinyMapper.Bind<MedicineStockDetailModel, MedicineStockDetail>();
+        }
+
+        public MedicineStockDetail Map(MedicineStockDetailModel model)
+        {
+            var master = TinyMapper.Map<MedicineStockDetail>(model);
+
+            return master;
+        }
+
+        public List<MedicineStockDetail> MapListOrEmpty(IEnumerable<MedicineStockDetailModel> models)
+        {
+            return models.Select(Map).ToList();
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Cpos.XmlCore.Models
+{
+    /// <summary>
+    /// Same root name and namespace as the group list, so one ItemGroup document deserializes into
+    /// either class.
+    /// </summary>
+    [Serializable]
+    [XmlRoot(ElementName = "ArrayOfItemGroup", Namespace = "http://schemas.datacontract.org/2004/07/SAR_INCOMING_API.Models")]
+    public class ArrayOfMedicineCategoryMasterModel
+    {
+        [XmlElement("ItemGroup")]
+        public MedicineMasterCategoryModel[] MedicineGroups { get; set; }
+    }
+
+    [Serializable]
+    public class MedicineMasterCategoryModel
+    {
+        [XmlElement("GroupCode")]
+        public String Mcm_Code { get; set; }
+        [XmlElement("GroupName")]
+        public String Mcm_Name { get; set; }
+
+        [XmlElement("LastUpdatedDateTime")]
+        public String LastUpdatedDt { get; set; }
+        [XmlIgnore]
+        public DateTime? Mcm_LastUpdatedDt
+        {
+            get
+            {
+                // Throws on unparseable text, unlike the item model, which falls back to the
+                // current time.
+                if (!String.IsNullOrEmpty(LastUpdatedDt))
+                    return Convert.ToDateTime(LastUpdatedDt);
+                return DateTime.Now;
+            }
+        }
+        /// <summary>
+        /// Always true. Named Mgm_ although the other members of this class use the Mcm_ prefix.
+        /// </summary>
+        [XmlIgnore]
+        public Boolean? Mgm_IsActive { get { return true; } }
+    }
+}
