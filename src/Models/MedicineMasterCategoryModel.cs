@@ -38,9 +38,9 @@ namespace Cpos.XmlCore.Models
             }
         }
         /// <summary>
-        /// Always true. Named Mgm_ although the other members of this class use the Mcm_ prefix.
+        /// Always true: every category received is treated as active.
         /// </summary>
         [XmlIgnore]
-        public Boolean? Mgm_IsActive { get { return true; } }
+        public Boolean? Mcm_IsActive { get { return true; } }
     }
 }
