@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace Cpos.XmlCore.Models
@@ -30,10 +31,10 @@ namespace Cpos.XmlCore.Models
         {
             get
             {
-                // Convert.ToDateTime parses with the current culture and throws on text it cannot
+                // Convert.ToDateTime parses with the invariant culture and throws on text it cannot
                 // read; there is no catch here.
                 if (!String.IsNullOrEmpty(LastUpdatedDt))
-                    return Convert.ToDateTime(LastUpdatedDt);
+                    return Convert.ToDateTime(LastUpdatedDt, CultureInfo.InvariantCulture);
                 // A missing or empty date becomes the time of reading, so each read of the
                 // property can give a different value.
                 return DateTime.Now;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace Cpos.XmlCore.Models
@@ -33,7 +34,7 @@ namespace Cpos.XmlCore.Models
                 // Throws on unparseable text, unlike the item model, which falls back to the
                 // current time.
                 if (!String.IsNullOrEmpty(LastUpdatedDt))
-                    return Convert.ToDateTime(LastUpdatedDt);
+                    return Convert.ToDateTime(LastUpdatedDt, CultureInfo.InvariantCulture);
                 return DateTime.Now;
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace Cpos.XmlCore.Models
@@ -127,7 +128,7 @@ namespace Cpos.XmlCore.Models
                 {
                     try
                     {
-                        return Convert.ToDateTime(LastUpdatedDate);
+                        return Convert.ToDateTime(LastUpdatedDate, CultureInfo.InvariantCulture);
                     }
                     catch
                     {

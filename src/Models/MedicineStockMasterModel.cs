@@ -1,6 +1,7 @@
 namespace Cpos.XmlCore.Models
 {
     using System;
+    using System.Globalization;
     using System.Xml.Serialization;
 
     /// <summary>
@@ -124,8 +125,8 @@ namespace Cpos.XmlCore.Models
 
         /// <summary>
         /// Null when the text is null, empty or whitespace. Otherwise Convert.ToDateTime parses
-        /// with the current culture, so "03/04/2024" is read as March or April depending on the
-        /// machine, and unparseable text throws on every read.
+        /// with the invariant culture, so every machine reads the same date, and unparseable text
+        /// throws on every read.
         /// </summary>
         [XmlIgnore]
         public DateTime? Isd_Mfg_Date
@@ -133,7 +134,7 @@ namespace Cpos.XmlCore.Models
             get
             {
                 if (!String.IsNullOrWhiteSpace(this._Isd_Mfg_Date))
-                    return Convert.ToDateTime(this._Isd_Mfg_Date);
+                    return Convert.ToDateTime(this._Isd_Mfg_Date, CultureInfo.InvariantCulture);
                 else
                     return null;
             }
@@ -148,7 +149,7 @@ namespace Cpos.XmlCore.Models
             get
             {
                 if (!String.IsNullOrWhiteSpace(this._Isd_Exp_Date))
-                    return Convert.ToDateTime(this._Isd_Exp_Date);
+                    return Convert.ToDateTime(this._Isd_Exp_Date, CultureInfo.InvariantCulture);
                 else
                     return null;
             }
@@ -237,7 +238,7 @@ namespace Cpos.XmlCore.Models
             {
                 if (!String.IsNullOrWhiteSpace(this.Pod_Date_str))
                 {
-                    return Convert.ToDateTime(this.Pod_Date_str);
+                    return Convert.ToDateTime(this.Pod_Date_str, CultureInfo.InvariantCulture);
                 }
                 else
                 {

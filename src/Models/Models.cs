@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Serialization;
 namespace Cpos.XmlCore.Models
 {
@@ -71,10 +72,9 @@ namespace Cpos.XmlCore.Models
             get {
                 if (!string.IsNullOrWhiteSpace(Doc_date))
                 {
-                   // Parsed with Convert.ToDateTime under the current thread culture, so the same
-                   // text can yield different dates on differently configured machines;
+                   // Parsed with the invariant culture, so every machine reads the same date;
                    // unparseable text throws FormatException when the property is read.
-                   return Convert.ToDateTime(Doc_date);
+                   return Convert.ToDateTime(Doc_date, CultureInfo.InvariantCulture);
                 }
                 return null;
                

@@ -1,6 +1,7 @@
 namespace Cpos.XmlCore.Models
 {
     using System;
+    using System.Globalization;
     using System.Xml.Serialization;
 
     /// <summary>
@@ -235,8 +236,7 @@ namespace Cpos.XmlCore.Models
 
         /// <summary>
         /// Not marked XmlIgnore, yet it has no setter, so XmlSerializer leaves it out. Blank gives
-        /// null. Text that fails to parse gives the current time instead of throwing, so a bad date
-        /// cannot be told apart from a real one dated today.
+        /// null. Text is parsed with the invariant culture, and text that fails to parse throws.
         /// </summary>
         public DateTime? Sih_DueDate
         {
@@ -246,11 +246,11 @@ namespace Cpos.XmlCore.Models
                 {
                     try
                     {
-                        return Convert.ToDateTime(this._Sih_Duedate);
+                        return Convert.ToDateTime(this._Sih_Duedate, CultureInfo.InvariantCulture);
                     }
                     catch
                     {
-                        return DateTime.Now;
+                        throw;
                     }
                 }
                 else
@@ -370,8 +370,7 @@ namespace Cpos.XmlCore.Models
         }
 
         /// <summary>
-        /// Same rules as Sih_DueDate: blank gives null, and unparseable text falls back to the
-        /// current time.
+        /// Same rules as Sih_DueDate: blank gives null, and unparseable text throws.
         /// </summary>
         public DateTime? Sih_Lr_Date
         {
@@ -381,11 +380,11 @@ namespace Cpos.XmlCore.Models
                 {
                     try
                     {
-                        return Convert.ToDateTime(this._Sih_Lr_Date);
+                        return Convert.ToDateTime(this._Sih_Lr_Date, CultureInfo.InvariantCulture);
                     }
                     catch
                     {
-                        return DateTime.Now;
+                        throw;
                     }
                 }
                 else
@@ -589,7 +588,7 @@ namespace Cpos.XmlCore.Models
 
         /// <summary>
         /// No setter, so it is not serialized. Blank gives null; unparseable text throws on every
-        /// read, unlike the header dates.
+        /// read, as the header dates do.
         /// </summary>
         public DateTime? Sid_ExpDate
         {
@@ -597,7 +596,7 @@ namespace Cpos.XmlCore.Models
             {
                 if (!String.IsNullOrWhiteSpace(this._Sid_ExpDate))
                 {
-                    return Convert.ToDateTime(this._Sid_ExpDate);
+                    return Convert.ToDateTime(this._Sid_ExpDate, CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -671,14 +670,14 @@ namespace Cpos.XmlCore.Models
         }
 
         /// <summary>
-        /// Blank gives null. Otherwise it is parsed with the current culture, and bad text throws.
+        /// Blank gives null. Otherwise it is parsed with the invariant culture, and bad text throws.
         /// </summary>
         public DateTime? Sid_MnfDate
         {
             get
             {
                 if (!String.IsNullOrWhiteSpace(this._Mnf_Date))
-                    return Convert.ToDateTime(this._Mnf_Date);
+                    return Convert.ToDateTime(this._Mnf_Date, CultureInfo.InvariantCulture);
                 else
                     return null;
             }

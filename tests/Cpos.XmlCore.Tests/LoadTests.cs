@@ -3,6 +3,7 @@ using Cpos.XmlCore.Models;
 using Cpos.XmlCore.Operations;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -41,6 +42,23 @@ namespace Cpos.XmlCore.Tests
             }
         }
 
+        /// <summary>
+        /// Runs a load as on a host whose regional settings use the Thai Buddhist calendar.
+        /// </summary>
+        private static T OnThaiHost<T>(Func<T> load)
+        {
+            var saved = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+            try
+            {
+                return load();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = saved;
+            }
+        }
+
         [Fact]
         public void ItemGroupFeed_GivesActiveCategories()
         {
@@ -48,7 +66,7 @@ namespace Cpos.XmlCore.Tests
                 "<ItemGroup><GroupCode>101</GroupCode><GroupName>Tablets</GroupName><LastUpdatedDateTime>2026-03-04</LastUpdatedDateTime></ItemGroup>"
                 + "<ItemGroup><GroupCode>102</GroupCode><GroupName>Syrups</GroupName></ItemGroup>");
 
-            var categories = _parser.ParseMedicineGroupMaster();
+            var categories = OnThaiHost(() => _parser.ParseMedicineGroupMaster());
 
             Assert.Equal(new[] { "101", "102" }, categories.Select(c => c.Mcm_Code));
             Assert.Equal("Syrups", categories[1].Mcm_Name);
@@ -63,7 +81,7 @@ namespace Cpos.XmlCore.Tests
                 "<ItemStock><ItemCode>I1</ItemCode><ItemQuantity>12.5</ItemQuantity><ExpiraryDate>2027-01-31</ExpiraryDate></ItemStock>"
                 + "<ItemStock><ItemCode>I2</ItemCode><WhsCode>W2</WhsCode><Batch>B2</Batch></ItemStock>");
 
-            var stock = _parser.ParseMedicineStock();
+            var stock = OnThaiHost(() => _parser.ParseMedicineStock());
 
             Assert.Equal(12.5m, stock[0].Isd_Qty);
             Assert.Equal(new DateTime(2027, 1, 31), stock[0].Isd_Exp_Date);
@@ -76,14 +94,15 @@ namespace Cpos.XmlCore.Tests
         public void ItemMasterFeed_MapsInTwoSteps_AndOnlyYMarksActive()
         {
             FeedServer.Serve("itm_master", "ArrayOfItemMaster",
-                "<ItemMaster><ItemCode>M1</ItemCode><ItemGroupCode>7</ItemGroupCode><MRP>45.50</MRP><IsActive>Y</IsActive></ItemMaster>"
+                "<ItemMaster><ItemCode>M1</ItemCode><ItemGroupCode>7</ItemGroupCode><MRP>45.50</MRP><IsActive>Y</IsActive><LastUpdatedDateTime>2026-03-04</LastUpdatedDateTime></ItemMaster>"
                 + "<ItemMaster><ItemCode>M2</ItemCode><ItemName>Syrup</ItemName><IsActive>y</IsActive></ItemMaster>");
 
             var mapper = new MedicineWrapperMapper();
-            var items = _parser.ParseMedicineMaster().Select(mapper.Map).ToList();
+            var items = OnThaiHost(() => _parser.ParseMedicineMaster().Select(mapper.Map).ToList());
 
             Assert.Equal(7, items[0].Mm_MgmId);
             Assert.Equal(45.50m, items[0].Mm_MRP);
+            Assert.Equal(new DateTime(2026, 3, 4), items[0].Mm_LastUpdatedDate);
             Assert.Equal("Syrup", items[1].Mm_Name);
             Assert.Equal(new bool?[] { true, false }, items.Select(i => i.Mm_IsActive));
         }
@@ -95,7 +114,7 @@ namespace Cpos.XmlCore.Tests
                 "<PaymentOutstandingDetails><StoreCode>S1</StoreCode><Balance>100.25</Balance><BalDate>2026-05-06</BalDate></PaymentOutstandingDetails>"
                 + "<PaymentOutstandingDetails><StoreCode>S2</StoreCode></PaymentOutstandingDetails>");
 
-            var balances = _parser.ParseOustandingPaymentDetail();
+            var balances = OnThaiHost(() => _parser.ParseOustandingPaymentDetail());
 
             Assert.Equal(100.25m, balances[0].Pod_Amount);
             Assert.Equal(new DateTime(2026, 5, 6), balances[0].Pod_Date);
@@ -123,7 +142,7 @@ namespace Cpos.XmlCore.Tests
                 "<StoreWisePaymentDetails><StoreCode>S1</StoreCode><PaymentRecNo>77</PaymentRecNo><PaymentRecDate>2026-07-08</PaymentRecDate></StoreWisePaymentDetails>"
                 + "<StoreWisePaymentDetails><StoreCode>S2</StoreCode><PaymentAmount>250</PaymentAmount></StoreWisePaymentDetails>");
 
-            var payments = _parser.ParseStorePaymentDetail();
+            var payments = OnThaiHost(() => _parser.ParseStorePaymentDetail());
 
             Assert.Equal(77, payments[0].Spd_Pay_Rec_No);
             Assert.Equal(new DateTime(2026, 7, 8), payments[0].Spd_Pay_Rec_Date);
@@ -135,22 +154,33 @@ namespace Cpos.XmlCore.Tests
         public void SalesInvoiceFeed_MapsHeadersAndLines()
         {
             FeedServer.Serve("sales_invoice", "ArrayOfSalesInvoiceGetItemsDetailsHeaderAPI",
-                "<SalesInvoiceGetItemsDetailsHeaderAPI><InvDocNum>9001</InvDocNum><InvDate>2026-11-02T00:00:00</InvDate><Items>"
-                + "<SalesInvoiceGetItemsDetailsChildAPI><ItemCode>I1</ItemCode><ItemQty>3</ItemQty></SalesInvoiceGetItemsDetailsChildAPI>"
+                "<SalesInvoiceGetItemsDetailsHeaderAPI><InvDocNum>9001</InvDocNum><InvDate>2026-11-02T00:00:00</InvDate><DueDate>2026-12-02</DueDate><LrDate>2026-11-03</LrDate><Items>"
+                + "<SalesInvoiceGetItemsDetailsChildAPI><ItemCode>I1</ItemCode><ItemQty>3</ItemQty><ExpiryDate>2028-01-31</ExpiryDate><ManufactureDate>2026-02-01</ManufactureDate></SalesInvoiceGetItemsDetailsChildAPI>"
                 + "<SalesInvoiceGetItemsDetailsChildAPI><ItemCode>I2</ItemCode></SalesInvoiceGetItemsDetailsChildAPI></Items></SalesInvoiceGetItemsDetailsHeaderAPI>"
                 + "<SalesInvoiceGetItemsDetailsHeaderAPI><InvDocNum>9002</InvDocNum><Items><SalesInvoiceGetItemsDetailsChildAPI>"
                 + "<ItemCode>I3</ItemCode></SalesInvoiceGetItemsDetailsChildAPI></Items></SalesInvoiceGetItemsDetailsHeaderAPI>");
 
             var invoices = _parser.ParseSalesDetails();
-            var headers = new SalesModelMapper().MapListOrEmpty(invoices);
+            var headerMapper = new SalesModelMapper();
+            var headers = OnThaiHost(() => headerMapper.MapListOrEmpty(invoices));
             var lineMapper = new SalesItemDetailModelMapper();
-            var lines = invoices.Select(i => lineMapper.MapListOrEmpty(i.salesInvoiceDetails.ItemDetails)).ToList();
+            var lines = OnThaiHost(() => invoices.Select(i => lineMapper.MapListOrEmpty(i.salesInvoiceDetails.ItemDetails)).ToList());
 
             Assert.Equal(new decimal?[] { 9001, 9002 }, headers.Select(h => h.Sih_No));
             Assert.Equal(new DateTime(2026, 11, 2), headers[0].Sih_Date);
+            Assert.Equal(new DateTime(2026, 12, 2), headers[0].Sih_DueDate);
+            Assert.Equal(new DateTime(2026, 11, 3), headers[0].Sih_Lr_Date);
+            Assert.Equal(new DateTime(2028, 1, 31), lines[0][0].Sid_ExpDate);
+            Assert.Equal(new DateTime(2026, 2, 1), lines[0][0].Sid_MnfDate);
             Assert.Equal(new[] { "I1", "I2" }, lines[0].Select(l => l.Sid_Item_Code));
             Assert.Equal(3m, lines[0][0].Sid_Qty);
             Assert.Equal("I3", Assert.Single(lines[1]).Sid_Item_Code);
+
+            invoices[1].DueDate = "2026-13-45";
+            Assert.Throws<FormatException>(() => headerMapper.Map(invoices[1]));
+            invoices[1].DueDate = null;
+            invoices[1].LrDate = "2026-13-45";
+            Assert.Throws<FormatException>(() => headerMapper.Map(invoices[1]));
         }
 
         [Fact]
