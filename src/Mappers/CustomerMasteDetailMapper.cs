@@ -18,9 +18,7 @@ namespace Cpos.XmlCore.Mappers
 
         public Store_Detail Map(CustomerMasterDetail model)
         {
-            var master = TinyMapper.Map<Store_Detail>(model);
-
-            return master;
+            return TinyMapper.Map<Store_Detail>(model);
         }
 
         public List<Store_Detail> MapListOrEmpty(IEnumerable<CustomerMasterDetail> models)

@@ -17,9 +17,7 @@ namespace Cpos.XmlCore.Mappers
 
         public MaxMRP Map(MaxMrpModel model)
         {
-            var master = TinyMapper.Map<MaxMRP>(model);
-
-            return master;
+            return TinyMapper.Map<MaxMRP>(model);
         }
 
         public List<MaxMRP> MapListOrEmpty(IEnumerable<MaxMrpModel> models)

@@ -16,9 +16,7 @@ namespace Cpos.XmlCore.Mappers
 
         public MedicineCategoryMaster Map(MedicineMasterCategoryModel model)
         {
-            var master = TinyMapper.Map<MedicineCategoryMaster>(model);
-
-            return master;
+            return TinyMapper.Map<MedicineCategoryMaster>(model);
         }
 
         public List<MedicineCategoryMaster> MapListOrEmpty(IEnumerable<MedicineMasterCategoryModel> models)

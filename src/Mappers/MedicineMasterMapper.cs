@@ -16,9 +16,7 @@ namespace Cpos.XmlCore.Mappers
 
         public MedicineMasterWrapper Map(MedicineMasterModel model)
         {
-            var master = TinyMapper.Map<MedicineMasterWrapper>(model);
-
-            return master;
+            return TinyMapper.Map<MedicineMasterWrapper>(model);
         }
 
         public List<MedicineMasterWrapper> MapListOrEmpty(IEnumerable<MedicineMasterModel> models)

@@ -15,9 +15,7 @@ namespace Cpos.XmlCore.Mappers
 
         public MedicineStockDetail Map(MedicineStockDetailModel model)
         {
-            var master = TinyMapper.Map<MedicineStockDetail>(model);
-
-            return master;
+            return TinyMapper.Map<MedicineStockDetail>(model);
         }
 
         public List<MedicineStockDetail> MapListOrEmpty(IEnumerable<MedicineStockDetailModel> models)

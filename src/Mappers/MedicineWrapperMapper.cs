@@ -15,9 +15,7 @@ namespace Cpos.XmlCore.Mappers
 
         public MedicineMaster Map(MedicineMasterWrapper model)
         {
-            var master = TinyMapper.Map<MedicineMaster>(model);
-
-            return master;
+            return TinyMapper.Map<MedicineMaster>(model);
         }
     }
 }

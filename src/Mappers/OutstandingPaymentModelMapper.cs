@@ -16,8 +16,7 @@ namespace Cpos.XmlCore.Mappers
         }
         public PaymentOutstandingDetail Map(PaymentOutstandingDetailModel model)
         {
-            var master = TinyMapper.Map<PaymentOutstandingDetail>(model);
-            return master;
+            return TinyMapper.Map<PaymentOutstandingDetail>(model);
         }
 
         public List<PaymentOutstandingDetail> MapListOrEmpty(IEnumerable<PaymentOutstandingDetailModel> models)

@@ -17,8 +17,7 @@ namespace Cpos.XmlCore.Mappers
         }
         public InvoicePendingPayment Map(InvoicePendingPaymentModel model)
         {
-            var master = TinyMapper.Map<InvoicePendingPayment>(model);
-            return master;
+            return TinyMapper.Map<InvoicePendingPayment>(model);
         }
 
         /// <summary>

@@ -16,8 +16,7 @@ namespace Cpos.XmlCore.Mappers
         }
         public SalesInvoiceItemDetail Map(SalesInvoiceItemDetailModel model)
         {
-            var master = TinyMapper.Map<SalesInvoiceItemDetail>(model);
-            return master;
+            return TinyMapper.Map<SalesInvoiceItemDetail>(model);
         }
 
         public List<SalesInvoiceItemDetail> MapListOrEmpty(IEnumerable<SalesInvoiceItemDetailModel> models)

@@ -16,8 +16,7 @@ namespace Cpos.XmlCore.Mappers
         }
         public SalesInvoiceHeader Map(SalesInvoiceHeaderModel model)
         {
-            var master = TinyMapper.Map<SalesInvoiceHeader>(model);
-            return master;
+            return TinyMapper.Map<SalesInvoiceHeader>(model);
         }
 
         public List<SalesInvoiceHeader> MapListOrEmpty(IEnumerable<SalesInvoiceHeaderModel> models)

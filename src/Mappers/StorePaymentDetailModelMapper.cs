@@ -16,8 +16,7 @@ namespace Cpos.XmlCore.Mappers
         }
         public StorePaymentDetail Map(StorePaymentDetailModel model)
         {
-            var master = TinyMapper.Map<StorePaymentDetail>(model);
-            return master;
+            return TinyMapper.Map<StorePaymentDetail>(model);
         }
 
         public List<StorePaymentDetail> MapListOrEmpty(IEnumerable<StorePaymentDetailModel> models)
