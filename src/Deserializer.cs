@@ -24,10 +24,10 @@ namespace Cpos.XmlCore
         /// </summary>
         public static string Serialize(T input)
         {    XmlSerializer serializer = new XmlSerializer(typeof(T));
-            using(var reader = new StringWriter())
+            using(var writer = new StringWriter())
             {
-                serializer.Serialize(reader, input);
-                return reader.ToString();
+                serializer.Serialize(writer, input);
+                return writer.ToString();
             }
         }
 

@@ -20,9 +20,9 @@ namespace Cpos.XmlCore
             var innerExceptions = Enumerable.Empty<Exception>();
             // InnerException on an AggregateException holds only the first inner one, so all of
             // InnerExceptions are walked instead.
-            if (ex is AggregateException && ((AggregateException)ex).InnerExceptions.Any())
+            if (ex is AggregateException aggregate && aggregate.InnerExceptions.Any())
             {
-                innerExceptions = ((AggregateException)ex).InnerExceptions;
+                innerExceptions = aggregate.InnerExceptions;
             }
             else if (ex.InnerException != null)
             {

@@ -114,8 +114,7 @@ namespace Cpos.XmlCore.Operations
         {
             try
             {
-                var xml = Deserializer<List<SalesOrder>>.Serialize(salesOrders);
-                return xml;
+                return Deserializer<List<SalesOrder>>.Serialize(salesOrders);
             }
             catch (Exception ex)
             {
@@ -236,13 +235,13 @@ namespace Cpos.XmlCore.Operations
             {
                 Console.WriteLine("Parsing Max MRP data");
                 var xml = GetXmlFromUrl(_max_mrp);
-                var mccMrps = Deserializer<ArrayOfMaxMrp>.Deserialize(xml);
+                var maxMrps = Deserializer<ArrayOfMaxMrp>.Deserialize(xml);
                 // As with sales orders, an empty max MRP feed is treated as an error and logged,
                 // not returned as an empty list.
-                if (mccMrps.MaxMrpDetails == null)
+                if (maxMrps.MaxMrpDetails == null)
                     throw new InvalidOperationException("There are no data to update.");
 
-                return mccMrps.MaxMrpDetails.ToList();
+                return maxMrps.MaxMrpDetails.ToList();
             }
             catch (Exception ex)
             {
@@ -288,8 +287,7 @@ namespace Cpos.XmlCore.Operations
                 client.Headers[System.Net.HttpRequestHeader.UserAgent] = "Mozilla/5.0 (Windows NT 6.1; WOW64) AppleWebKit/535.2 (KHTML, like Gecko) Chrome/15.0.874.121 Safari/535.2";
                 // DownloadString decodes the body with the client's encoding setting, and any HTTP
                 // error status or timeout surfaces as a WebException to the caller's catch block.
-                var xml = client.DownloadString(_urlPath + path);
-                return xml;
+                return client.DownloadString(_urlPath + path);
             }
         }
     }

@@ -10,16 +10,16 @@ namespace Cpos.XmlCore.Operations
     {
         public static decimal? ToDecimal(object obj)
         {
-            decimal intValue = 0;
-            if(decimal.TryParse(Convert.ToString(obj), out intValue))
+            decimal value = 0;
+            if(decimal.TryParse(Convert.ToString(obj), out value))
             {
-                intValue = Convert.ToDecimal(obj);
+                value = Convert.ToDecimal(obj);
             }
             else
             {   
-                intValue = 0;
+                value = 0;
             }
-            return intValue;
+            return value;
         }
     }
 }
