@@ -244,14 +244,7 @@ namespace Cpos.XmlCore.Models
             {
                 if (!String.IsNullOrWhiteSpace(this._Sih_Duedate))
                 {
-                    try
-                    {
-                        return Convert.ToDateTime(this._Sih_Duedate, CultureInfo.InvariantCulture);
-                    }
-                    catch
-                    {
-                        throw;
-                    }
+                    return Convert.ToDateTime(this._Sih_Duedate, CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -378,14 +371,7 @@ namespace Cpos.XmlCore.Models
             {
                 if (!String.IsNullOrWhiteSpace(this._Sih_Lr_Date))
                 {
-                    try
-                    {
-                        return Convert.ToDateTime(this._Sih_Lr_Date, CultureInfo.InvariantCulture);
-                    }
-                    catch
-                    {
-                        throw;
-                    }
+                    return Convert.ToDateTime(this._Sih_Lr_Date, CultureInfo.InvariantCulture);
                 }
                 else
                 {
